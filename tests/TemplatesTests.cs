@@ -50,7 +50,7 @@ public class TemplatesTests
             + "\t\t{B6936B32-2A3B-4BD6-8799-A7EE3C02E72E} = {B6936B32-2A3B-4BD6-8799-A7EE3C02E72E}\r\n", text);
         Assert.Contains("{B6936B32-2A3B-4BD6-8799-A7EE3C02E72E}.Debug|x86.Build.0 = Debug_dotnet|Win32", text);
         Assert.Contains("{B6936B32-2A3B-4BD6-8799-A7EE3C02E72E}.Master|ARM.ActiveCfg = Master_dotnet|ARM", text);
-        Assert.DoesNotContain("{B6936B32-2A3B-4BD6-8799-A7EE3C02E72E}.Release|x64.Deploy.0", text);
+        Assert.DoesNotContain(text.Split("\r\n"), line => line.Contains("B6936B32") && line.Contains("Deploy.0"));
         Assert.Contains("{13A45C13-3265-47B8-BC48-A553B569DF55}.Release|x64.Deploy.0 = Release|x64", text);
     }
 
